@@ -1,0 +1,56 @@
+using System;
+using System.ComponentModel.Composition;
+using System.IO;
+using AlbeRo.Viper.WpfPresenter;
+using AlbeRo.Viper.WpfPresenter.Plugin;
+using AlbeRo.Viper.WpfPresenter.Plugin.Options;
+using Xunit;
+
+namespace PluginsInterface.Tests
+{
+    public class PluginsTests
+    {
+        public class Host
+        {
+            [ImportMany] public IPluginOptions[] PluginOptions;
+            [ImportMany] public IJobOptions[] JobOptions;
+            [ImportMany] public IJobSavePlugin[] SavePlugins;
+            [ImportMany] public IJobLoadPlugin[] LoadPlugins;
+            [ImportMany] public IPreRunPlugin[] PreRunPlugins;
+            [ImportMany] public ICrcPluginBase[] CrcPlugins;
+        }
+
+        public PluginsTests()
+        {
+            // Plugins resolves its folder against the current directory on first use.
+            Environment.CurrentDirectory = AppContext.BaseDirectory;
+        }
+
+        [Fact]
+        public void LoadPlugins_FillsEachContractFromThePluginsFolder()
+        {
+            Host host = new Host();
+
+            Plugins.LoadPlugins(host);
+
+            IPluginOptions options = Assert.Single(host.PluginOptions);
+            Assert.Equal("Sum", options.Name);
+            StringPluginMenuOption file = Assert.IsType<StringPluginMenuOption>(options.Options[0]);
+            Assert.Equal("sum.txt", file.StringOptionValue);
+            Assert.True(file.IsEnabled);
+            ComboBoxPluginMenuOption width = Assert.IsType<ComboBoxPluginMenuOption>(Assert.Single(host.JobOptions).Options[1]);
+            Assert.Equal("16", width.OptionValues[width.SelectedValue]);
+            RadioButtonPluginMenuOption order = Assert.IsType<RadioButtonPluginMenuOption>(Assert.Single(host.SavePlugins).Options[2]);
+            Assert.True(order.OptionValues[0].IsSelected);
+
+            IJobSavePlugin save = host.SavePlugins[0];
+            string error;
+            Assert.False(save.RunPreChecks(null, out error));
+            Assert.Single(host.CrcPlugins).CrcMethods[0].Update(new byte[] { 1, 2, 3 });
+            Assert.True(Assert.Single(host.PreRunPlugins).RunBeforeAH(new AHSettings(), out error));
+            Tuple<string, Stream> saved = Assert.Single(save.AddFilesToJobPackage());
+            Assert.Equal("6", new StreamReader(saved.Item2).ReadToEnd());
+            Assert.True(Assert.Single(host.LoadPlugins).LoadFiles(null));
+        }
+    }
+}
