@@ -96,7 +96,7 @@ namespace PluginsInterface
             {
                 // Composition errors are logged and not rethrown, so the caller carries on with
                 // o's imports unfilled or partly filled.
-                _logger.Error("Error loading plugins for {0}\r\n", o.GetType(), ex.Message);
+                _logger.Error("Error loading plugins for {0}\r\n{1}", o.GetType(), ex.Message);
             }
         }
 

@@ -4,6 +4,9 @@ using System.IO;
 using AlbeRo.Viper.WpfPresenter;
 using AlbeRo.Viper.WpfPresenter.Plugin;
 using AlbeRo.Viper.WpfPresenter.Plugin.Options;
+using NLog;
+using NLog.Config;
+using NLog.Targets;
 using Xunit;
 
 namespace PluginsInterface.Tests
@@ -18,6 +21,11 @@ namespace PluginsInterface.Tests
             [ImportMany] public IJobLoadPlugin[] LoadPlugins;
             [ImportMany] public IPreRunPlugin[] PreRunPlugins;
             [ImportMany] public ICrcPluginBase[] CrcPlugins;
+        }
+
+        public class BrokenHost
+        {
+            [ImportMany] public IPluginBase[] Parts;
         }
 
         public PluginsTests()
@@ -51,6 +59,21 @@ namespace PluginsInterface.Tests
             Tuple<string, Stream> saved = Assert.Single(save.AddFilesToJobPackage());
             Assert.Equal("6", new StreamReader(saved.Item2).ReadToEnd());
             Assert.True(Assert.Single(host.LoadPlugins).LoadFiles(null));
+        }
+
+        [Fact]
+        public void LoadPlugins_LogsACompositionErrorWithItsReasonAndCarriesOn()
+        {
+            MemoryTarget target = new MemoryTarget { Layout = "${message}" };
+            LoggingConfiguration config = new LoggingConfiguration();
+            config.AddRuleForAllLevels(target);
+            LogManager.Configuration = config;
+
+            Plugins.LoadPlugins(new BrokenHost());
+
+            string line = Assert.Single(target.Logs);
+            Assert.Contains(typeof(BrokenHost).ToString(), line);
+            Assert.Contains("Broken plugin", line);
         }
     }
 }
