@@ -11,7 +11,7 @@ using PluginsInterface.Options;
 namespace PluginHost
 {
     /// <summary>
-    /// A host that loads the plugins in Plugins/ under the current directory and lists them with their menu options
+    /// A host that loads the plugins in Plugins/ beside it and lists them with their menu options
     /// </summary>
     public class Program
     {

@@ -38,14 +38,14 @@ namespace PluginsInterface
 
 
         /// <summary>
-        /// This is resolved against the current working directory, not the executable folder, so
-        /// launching from elsewhere looks in a different folder.
+        /// This is resolved against the application's base (install) folder, not the current working
+        /// directory, so launching from elsewhere looks in the same folder.
         /// </summary>
         public static string PluginsDirectory
         {
             get
             {
-                return Path.Combine(System.Environment.CurrentDirectory, PluginDirectoryName);
+                return Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, PluginDirectoryName);
             }
         }
 

@@ -30,8 +30,8 @@ namespace PluginsInterface.Tests
 
         public PluginsTests()
         {
-            // Plugins resolves its folder against the current directory on first use.
-            Environment.CurrentDirectory = AppContext.BaseDirectory;
+            // Plugins resolves its folder against the base folder, wherever the current directory is.
+            Environment.CurrentDirectory = Path.GetTempPath();
         }
 
         [Fact]
