@@ -72,7 +72,7 @@ namespace PluginsInterface
             catalog = new AggregateCatalog();
 
             ////Add the Plugin directory 
-            catalog.Catalogs.Add(new DirectoryCatalog(@PluginsDirectory, "*.dll"));
+            catalog.Catalogs.Add(new DirectoryCatalog(PluginsDirectory, "*.dll"));
 
             // The container is built once here and shared by every LoadPlugins call.
             container = new CompositionContainer(catalog);
