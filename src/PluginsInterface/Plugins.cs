@@ -51,7 +51,7 @@ namespace PluginsInterface
 
         #endregion
 
-        #region private methods
+        #region private fields
 
         private static AggregateCatalog catalog;
         private static CompositionContainer container;
